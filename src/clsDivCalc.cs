@@ -93,7 +93,7 @@ namespace divcalc
 
             // This is a fraction rounded to two places, not multiplied by 100.
             total_return_percent = Math.Round(total_return / current_price, 2);
-            annual_return_percent = Math.Round(total_return_percent / years, 2);
+            annual_return_percent = Math.Round(total_return / current_price / years, 2);
         }
     }
 }
