@@ -75,8 +75,7 @@ namespace divcalc
                 data_array.Add(temparray);
                 // Year i's dividend is discounted i years. For example, 2.00 at 0.03 in year 1 is
                 // about 1.94.
-                double presentvalue = dividend * Math.Pow((1 + inflation), -i);
-                present_value = present_value + presentvalue;
+                present_value = present_value + dividend * Math.Pow(1 + inflation, -i);
                 dividend_total = dividend_total + dividend;
                 // The dividend is rounded to cents each year, so growth compounds on rounded
                 // values. With 1.00 at 0.05 growth you get 1.05, then 1.10. After the loop this
