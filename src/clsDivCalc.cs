@@ -46,7 +46,6 @@ namespace divcalc
             total_return_percent = 0;
             annual_return = 0;
             annual_return_percent = 0;
-            present_value = 0;
             data_array = null;
         }
         public void setcalc(double price, double dividend, double growth, int years, double inflation)
